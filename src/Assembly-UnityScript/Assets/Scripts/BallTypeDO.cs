@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public class BallTypeDO
+{
+public string type;
+
+public string name;
+
+public BallTypeDO()
+{
+}
+}

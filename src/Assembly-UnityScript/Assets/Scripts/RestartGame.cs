@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+[Serializable]
+public class RestartGame : MonoBehaviour
+{
+	public Player player;
+	public DBService dbService;
+	public Text scoreText;
+	public Text maxScoreText;
+	public void Start()
+	{
+		dbService = ScriptableObject.CreateInstance(typeof(DBService)) as DBService;
+		dbService.load();
+		player = ScriptableObject.CreateInstance(typeof(Player)) as Player;
+		player.load();
+		scoreText.text = player.playerDO.lastScore.ToString();
+		maxScoreText.text = player.playerDO.maxScore.ToString();
+	}
+
+	public void Update()
+	{
+	}
+
+	public void restartGame()
+	{
+		SceneManager.LoadScene("scene_1");
+	}
+
+	public void showLeaderBoard()
+	{
+	}
+
+	public void showStore()
+	{
+		PlayerPrefs.SetInt("prev_scene", Application.loadedLevel);
+		SceneManager.LoadScene("store");
+	}
+
+	public void quitGame()
+	{
+		PlayerPrefs.SetInt("prev_scene", Application.loadedLevel);
+		SceneManager.LoadScene("start_game");
+	}
+
+	public void Main()
+	{
+	}
+}
