@@ -128,6 +128,7 @@ public static class Host
 			item.numText = text("numText_" + offer.Item1);
 			item.priceText = text("priceText_" + offer.Item1);
 		}
+		new GameObject("Store").AddComponent<StoreScene>();
 	}
 
 	// wait S, click X Y, swipe X1 Y1 X2 Y2 or tap NAME; false for a line it cannot read.

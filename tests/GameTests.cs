@@ -99,6 +99,8 @@ public class GameTests : IDisposable
 		run("wait 0.3");
 		Assert.Equal("start_game", Application.loadedLevelName);
 		Assert.Equal("7", text("maxScoreText"));
+		tap("showLeaderBoard", "start_game");
+		Assert.Contains("Leaderboards:", output.ToString());
 		tap("startGame", "scene_1");
 	}
 
@@ -240,7 +242,11 @@ public class GameTests : IDisposable
 		Assert.Equal(new[] { "1", "1" }, new[] { text("scoreText"), text("maxScoreText") });
 		Assert.Contains("Ad shown", output.ToString());
 		Assert.Equal(new[] { 5, 1, 3, 3, 1 }, new[] { saved.numberOfHealth, saved.numberOflevel, saved.numberOfSlowMotion, saved.numberOfExplosion, saved.maxScore });
+		Assert.Equal(1, Social.scores["YOUR_LEADERBOARD_ID"]);
+		tap("showLeaderBoard", "gameover");
+		Assert.Contains("YOUR_LEADERBOARD_ID: 1", output.ToString());
 		tap("showStore", "store");
+		tap("backScene", "gameover");
 		foreach (var button in new[] { Tuple.Create("restartGame", "scene_1"), Tuple.Create("quitGame", "start_game") })
 		{
 			SceneManager.LoadScene("gameover");
@@ -250,11 +256,12 @@ public class GameTests : IDisposable
 	}
 
 	[Fact]
-	public void StoreShowsCountsAndPrices()
+	public void StoreShowsCountsAndPricesAndGoesBack()
 	{
 		Host.start();
 		run("wait 4.1");
 		tap("startStore", "store");
 		Assert.Equal(new[] { "5", "$0.99", "50", "$4.50" }, new[] { text("numText_5"), text("priceText_5"), text("numText_50"), text("priceText_50") });
+		tap("backScene", "start_game");
 	}
 }

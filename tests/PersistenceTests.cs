@@ -65,4 +65,11 @@ public class PersistenceTests
 		PlayerDO saved = loadPlayer().playerDO;
 		Assert.Equal(new[] { 12, 2, 4 }, new[] { saved.maxScore, saved.numberOfSlowMotionBought, saved.numberOfExplosionBought });
 	}
+
+	[Fact]
+	public void BuiltInPlayerXmlReads()
+	{
+		PlayerDO player = PlayerDO.LoadFromText(PlayerDO.getUserXml());
+		Assert.Equal(new[] { 3, 3 }, new[] { player.numberOfSlowMotionBought, player.numberOfExplosionBought });
+	}
 }

@@ -474,6 +474,9 @@ public class start_game : MonoBehaviour
 	{
 		controlAdMessage();
 		if (player.playerDO.lastScore > player.playerDO.maxScore) player.playerDO.maxScore = player.playerDO.lastScore;
+		PlayerPrefs.SetInt("maxScore", player.playerDO.maxScore);
+		IOSGameCenter gameCenter = ScriptableObject.CreateInstance(typeof(IOSGameCenter)) as IOSGameCenter;
+		gameCenter.reportScoreToBoard();
 		setGameOverPlayerSettings();
 		SceneManager.LoadScene("gameover");
 	}

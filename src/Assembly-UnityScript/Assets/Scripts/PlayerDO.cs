@@ -53,10 +53,10 @@ public class PlayerDO
 		theString = theString + "<numberOfHealth>5</numberOfHealth>";
 		theString = theString + "<numberOfSlowMotion>2</numberOfSlowMotion>";
 		theString = theString + "<numberOfExplosion>2</numberOfExplosion>";
-		theString = theString + "<numberOfSlowMotionBought>3</numberOfSlowMotion>";
-		theString = theString + "<numberOfExplosionBought>3</numberOfExplosion>";
+		theString = theString + "<numberOfSlowMotionBought>3</numberOfSlowMotionBought>";
+		theString = theString + "<numberOfExplosionBought>3</numberOfExplosionBought>";
 		theString = theString + "<numberOflevel>13</numberOflevel>";
-		theString = theString + "<displayADDS>0</numberOflevel>";
+		theString = theString + "<displayADDS>0</displayADDS>";
 		theString = theString + "</Player>";
 		return theString;
 	}

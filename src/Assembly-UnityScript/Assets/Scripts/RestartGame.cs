@@ -31,6 +31,8 @@ public class RestartGame : MonoBehaviour
 
 	public void showLeaderBoard()
 	{
+		IOSGameCenter gameCenter = ScriptableObject.CreateInstance(typeof(IOSGameCenter)) as IOSGameCenter;
+		gameCenter.DoLeaderboard();
 	}
 
 	public void showStore()

@@ -24,6 +24,8 @@ public class StartScene : MonoBehaviour
 
 	public void showLeaderBoard()
 	{
+		IOSGameCenter gameCenter = ScriptableObject.CreateInstance(typeof(IOSGameCenter)) as IOSGameCenter;
+		gameCenter.DoLeaderboard();
 	}
 
 	public void startGame()
