@@ -43,14 +43,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public static Camera main
-		{
-			get
-			{
-				GameObject camera = GameObject.FindGameObjectWithTag("MainCamera");
-				return camera == null ? null : camera.GetComponent<Camera>();
-			}
-		}
+		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>(); } }
 
 		public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
 	}

@@ -24,24 +24,19 @@ namespace UnityEngine
 			if (m != null) m.Invoke(c, args);
 		}
 
-		static IEnumerable<T> live<T>() where T : Component
-		{
-			return Object.FindObjectsOfType<T>().Where(c => !c.gameObject.destroyed);
-		}
-
 		// One frame: Start on new scripts, Update on the active ones, trigger events, then a scene load; the input is for this frame only.
 		public static void Frame(float seconds)
 		{
 			Time.deltaTime = seconds * Time.timeScale;
-			foreach (MonoBehaviour s in live<MonoBehaviour>().ToArray())
+			foreach (MonoBehaviour s in Object.FindObjectsOfType<MonoBehaviour>())
 			{
 				if (!s.started && s.enabled && !s.gameObject.destroyed) { s.started = true; call(s, "Start"); }
 			}
-			foreach (MonoBehaviour s in live<MonoBehaviour>().Where(s => s.started).ToArray())
+			foreach (MonoBehaviour s in Object.FindObjectsOfType<MonoBehaviour>().Where(s => s.started))
 			{
 				if (s.enabled && s.gameObject.active && !s.gameObject.destroyed) call(s, "Update");
 			}
-			BoxCollider2D[] boxes = live<BoxCollider2D>().Where(b => b.enabled).ToArray();
+			BoxCollider2D[] boxes = Object.FindObjectsOfType<BoxCollider2D>().Where(b => b.enabled).ToArray();
 			var now = new HashSet<Tuple<BoxCollider2D, BoxCollider2D>>();
 			for (int i = 0; i < boxes.Length; i++)
 				for (int j = i + 1; j < boxes.Length; j++)

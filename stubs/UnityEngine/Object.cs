@@ -24,7 +24,6 @@ namespace UnityEngine
 		{
 			GameObject prefab = (GameObject)original;
 			GameObject copy = new GameObject(prefab.name + "(Clone)") { tag = prefab.tag };
-			copy.active = prefab.active;
 			foreach (Component c in prefab.components.Skip(1))
 			{
 				Component clone = (Component)c.MemberwiseClone();

@@ -29,7 +29,7 @@ namespace UnityEngine
 	{
 		internal float x, y, z;
 		public static Quaternion identity { get { return new Quaternion(); } }
-		public static Quaternion Euler(float x, float y, float z) { return new Quaternion { x = x % 360, y = y % 360, z = z % 360 }; }
+		public static Quaternion Euler(float x, float y, float z) { return new Quaternion { x = x, y = y, z = z }; }
 	}
 
 	public struct Color
