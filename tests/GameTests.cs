@@ -42,20 +42,11 @@ public class GameTests : IDisposable
 
 	static start_game game { get { return Camera.main.GetComponent<start_game>(); } }
 
-	static PlayerDO saved
-	{
-		get
-		{
-			Player player = ScriptableObject.CreateInstance(typeof(Player)) as Player;
-			player.load();
-			return player.playerDO;
-		}
-	}
+	static PlayerDO saved { get { return PersistenceTests.loadPlayer().playerDO; } }
 
 	static void preset(Action<PlayerDO> change)
 	{
-		Player player = ScriptableObject.CreateInstance(typeof(Player)) as Player;
-		player.load();
+		Player player = PersistenceTests.loadPlayer();
 		change(player.playerDO);
 		player.savePlayer();
 	}

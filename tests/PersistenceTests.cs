@@ -19,7 +19,7 @@ public class PersistenceTests
 		return dbService;
 	}
 
-	static Player loadPlayer()
+	internal static Player loadPlayer()
 	{
 		Player player = ScriptableObject.CreateInstance(typeof(Player)) as Player;
 		player.load();
