@@ -171,11 +171,15 @@ public static class Host
 	// A UI button: calls the public method of the scene's scripts, then runs that frame and, without time, the next one.
 	static bool tap(string method)
 	{
-		MonoBehaviour[] scripts = UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().Where(s => s.GetType().GetMethod(method, Type.EmptyTypes) != null).ToArray();
-		foreach (MonoBehaviour script in scripts) script.GetType().GetMethod(method, Type.EmptyTypes).Invoke(script, null);
+		int called = 0;
+		foreach (MonoBehaviour script in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>())
+		{
+			System.Reflection.MethodInfo handler = script.GetType().GetMethod(method, Type.EmptyTypes);
+			if (handler != null) { handler.Invoke(script, null); called++; }
+		}
 		Engine.Frame(1f / 60);
 		Engine.Frame(0);
-		return scripts.Length > 0;
+		return called > 0;
 	}
 
 	static void print()
