@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class AvaliableArea : MonoBehaviour
@@ -19,21 +18,19 @@ public virtual void Update()
 
 public virtual void OnTriggerEnter2D(Collider2D other)
 {
-	if (((Component)((Collider2D)other).transform).tag == "ball")
+	if (other.transform.tag == "ball")
 	{
-		BallInGame ballInGame = ((BallInGame)((Component)((Collider2D)other).transform)
-			.GetComponent("BallInGame"));
-		((BallInGame)ballInGame).movable = true;
+		BallInGame ballInGame = other.transform.GetComponent("BallInGame") as BallInGame;
+		ballInGame.movable = true;
 	}
 }
 
 public virtual void OnTriggerExit2D(Collider2D other)
 {
-	if (((Component)((Collider2D)other).transform).tag == "ball")
+	if (other.transform.tag == "ball")
 	{
-		BallInGame ballInGame = ((BallInGame)((Component)((Collider2D)other).transform)
-			.GetComponent("BallInGame"));
-		((BallInGame)ballInGame).movable = false;
+		BallInGame ballInGame = other.transform.GetComponent("BallInGame") as BallInGame;
+		ballInGame.movable = false;
 	}
 }
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class BallInGame : MonoBehaviour
@@ -21,8 +20,8 @@ public bool destroyMe;
 
 public BallInGame()
 {
-	this.speedConst = (float)3;
-	this.speedCoef = (float)3;
+	this.speedConst = 3;
+	this.speedCoef = 3;
 	this.wait = true;
 }
 
@@ -37,19 +36,17 @@ public virtual void Update()
 	{
 		if (!this.destroyMe)
 		{
-			((Transform)this.transform).position = ((Transform)this.transform).position + ((this.endPoint) * (
-				(float)this.speedCoef)) * (((float)Time.deltaTime));
+			this.transform.position = this.transform.position + this.endPoint * (float)this.speedCoef * Time.deltaTime;
 		}
 		else
 		{
-			float alpha = ((float)(((Renderer)((Component)this).GetComponent<Renderer>()).material.color.a - ((float)Time.deltaTime) * 2));
-			Color color = ((Color)((Renderer)((Component)this).GetComponent<Renderer>()).material.color);
+			float alpha = GetComponent<Renderer>().material.color.a - Time.deltaTime * 2;
+			Color color = GetComponent<Renderer>().material.color;
 			color.a = alpha;
-			((Material)((Renderer)((Component)this).GetComponent<Renderer>()).material).color = ((Color)
-				color);
-			if (!(((Renderer)((Component)this).GetComponent<Renderer>()).material.color.a > (float)0))
+			GetComponent<Renderer>().material.color = color;
+			if (!(GetComponent<Renderer>().material.color.a > 0))
 			{
-				UnityEngine.Object.Destroy(((Component)this).gameObject);
+				Destroy(gameObject);
 			}
 		}
 	}
@@ -57,7 +54,7 @@ public virtual void Update()
 
 public virtual void turnMe(Vector3 rotation)
 {
-	((Transform)this.transform).Rotate(((Vector3)(((Vector3)rotation) * ((float)(-90)))));
+	this.transform.Rotate(rotation * -90);
 }
 
 public virtual void destroyBall()
