@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class BombScript : MonoBehaviour
@@ -17,43 +16,34 @@ public virtual void Update()
 {
 	if (Input.GetMouseButtonDown(0))
 	{
-		RaycastHit2D hit = Physics2D.Raycast((Vector2)((Camera)Camera.main).ScreenToWorldPoint((
-			(Vector3)Input.mousePosition)), (Vector2)Vector2.zero);
-		if ((UnityEngine.Object)hit.collider != (UnityEngine.Object)null)
+		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+		if (hit.collider != null)
 		{
-			if (((UnityEngine.Object)((Collider2D)((RaycastHit2D)hit).collider)).name == ((
-				UnityEngine.Object)((UnityEngine.Object)((Component)this).transform)).name)
+			if (hit.collider.name == transform.name)
 			{
-				start_game startGame = ((start_game)((Component)((Camera)Camera.main))
-					.GetComponent("start_game"));
-				if (((start_game)startGame).player.playerDO.numberOfExplosion > 0 || ((
-					start_game)startGame).player.playerDO.numberOfExplosionBought > 0)
+				start_game startGame = Camera.main.GetComponent("start_game") as start_game;
+				if (startGame.player.playerDO.numberOfExplosion > 0 || startGame.player.playerDO.numberOfExplosionBought > 0)
 				{
-					((start_game)startGame).bombAudioSource.Play();
-					if (((start_game)startGame).player.playerDO.numberOfExplosion > 0)
+					startGame.bombAudioSource.Play();
+					if (startGame.player.playerDO.numberOfExplosion > 0)
 					{
-						((start_game)startGame).player.playerDO.numberOfExplosion = ((start_game)startGame)
-							.player.playerDO.numberOfExplosion - 1;
+						startGame.player.playerDO.numberOfExplosion = startGame.player.playerDO.numberOfExplosion - 1;
 					}
-					else if (((start_game)startGame).player.playerDO.numberOfExplosionBought >
-						0)
+					else if (startGame.player.playerDO.numberOfExplosionBought > 0)
 					{
-						((start_game)startGame).player.playerDO.numberOfExplosionBought = ((start_game)
-							startGame).player.playerDO.numberOfExplosionBought - 1;
+						startGame.player.playerDO.numberOfExplosionBought = startGame.player.playerDO.numberOfExplosionBought - 1;
 					}
-					((start_game)startGame).updateTexts();
-					GameObject[] gos = ((GameObject[])GameObject.FindGameObjectsWithTag(
-						"ball"));
+					startGame.updateTexts();
+					GameObject[] gos = GameObject.FindGameObjectsWithTag("ball");
 					for (int i = 0; i < gos.Length; i++)
 					{
-						BallInGame ballInGame = ((BallInGame)gos[i]
-							.GetComponent("BallInGame"));
-						if (!((BallInGame)ballInGame).wait)
+						BallInGame ballInGame = gos[i].GetComponent("BallInGame") as BallInGame;
+						if (!ballInGame.wait)
 						{
-							((BallInGame)ballInGame).destroyBall();
+							ballInGame.destroyBall();
 						}
 					}
-					((start_game)startGame).player.savePlayer();
+					startGame.player.savePlayer();
 				}
 			}
 		}

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class BuyNumbers : MonoBehaviour
@@ -24,11 +22,9 @@ public BuyNumbers()
 
 public virtual void Start()
 {
-	this.price = (float)Mathf.Round((float)((float)((float)this.price * (float)100))) /
-		(float)100;
-	((Text)this.numText).text = this.buyNum.ToString();
-	((Text)this.priceText).text = ((string)RuntimeServices.op_Addition(this.buyText, this.price.ToString(
-		"F2")));
+	this.price = Mathf.Round((float)this.price * 100) / 100;
+	this.numText.text = this.buyNum.ToString();
+	this.priceText.text = this.buyText + this.price.ToString("F2");
 }
 
 public virtual void Update()
