@@ -1,8 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class DBService : MonoBehaviour
@@ -10,7 +9,7 @@ public class DBService : MonoBehaviour
 public DataBase db;
 
 [NonSerialized]
-public static string fileName = ((string)"hungrymouse_db.xml");
+public static string fileName = "hungrymouse_db.xml";
 
 public DBService()
 {
@@ -20,12 +19,11 @@ public virtual void load()
 {
 	if (this.dataBaseExists(DBService.fileName))
 	{
-		((DBService)this).db = DataBase.Load(Path.Combine(Application.persistentDataPath, 
-			DBService.fileName));
+		this.db = DataBase.Load(Path.Combine(Application.persistentDataPath, DBService.fileName));
 	}
 	else
 	{
-		((DBService)this).db = DataBase.LoadFromText();
+		this.db = DataBase.LoadFromText();
 	}
 }
 
@@ -36,34 +34,21 @@ public virtual bool dataBaseExists(string filename)
 
 public virtual void saveDB()
 {
-	((DataBase)this.db).Save(Path.Combine(Application.persistentDataPath, ((string)DBService
-		.fileName)));
+	this.db.Save(Path.Combine(Application.persistentDataPath, DBService.fileName));
 }
 
 public virtual void editSlot(Slot editedSlot)
 {
-	System.Collections.Generic.List<Slot> temp = new System.Collections.Generic.List
-		<Slot>();
-	((System.Collections.Generic.List<Slot>)temp).Add(editedSlot);
-	System.Collections.IEnumerator items = ((System.Collections.IEnumerator)UnityRuntimeServices
-		.GetEnumerator((object)((DataBase)this.db).slots));
-	while (((System.Collections.IEnumerator)items).MoveNext())
+	List<Slot> temp = new List<Slot>();
+	temp.Add(editedSlot);
+	foreach (Slot slot in this.db.slots)
 	{
-		object item = (object)((System.Collections.IEnumerator)items).Current;
-		if (!(item is Slot))
+		if (slot.key != editedSlot.key)
 		{
-			item = (object)((Slot)RuntimeServices.Coerce(item, typeof(Slot)));
-		}
-		Slot slot = (Slot)item;
-		if (((Slot)slot).key != ((Slot)editedSlot).key)
-		{
-			((System.Collections.Generic.List<Slot>)temp).Add(slot);
-			UnityRuntimeServices.Update((System.Collections.IEnumerator)items, (object)((
-				object)slot));
+			temp.Add(slot);
 		}
 	}
-	((DataBase)this.db).slots = temp;
-	((DataBase)this.db).Save(Path.Combine(Application.persistentDataPath, ((string)DBService
-		.fileName)));
+	this.db.slots = temp;
+	this.db.Save(Path.Combine(Application.persistentDataPath, DBService.fileName));
 }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 [XmlRoot("DataBase")]
@@ -12,61 +11,52 @@ public class DataBase
 {
 [XmlArrayItem("ball")]
 [XmlArray("balls")]
-public System.Collections.Generic.List<BallDO> balls;
+public List<BallDO> balls;
 
 [XmlArrayItem("door")]
 [XmlArray("doors")]
-public System.Collections.Generic.List<DoorDO> doors;
+public List<DoorDO> doors;
 
 [XmlArrayItem("slot")]
 [XmlArray("slots")]
-public System.Collections.Generic.List<Slot> slots;
+public List<Slot> slots;
 
 public DataBase()
 {
-	this.balls = new System.Collections.Generic.List<BallDO>();
-	this.doors = new System.Collections.Generic.List<DoorDO>();
-	this.slots = new System.Collections.Generic.List<Slot>();
+	this.balls = new List<BallDO>();
+	this.doors = new List<DoorDO>();
+	this.slots = new List<Slot>();
 }
 
 public virtual void Save(string path)
 {
-	System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer
-		(typeof(DataBase));
-	System.IO.Stream stream = new System.IO.FileStream(path, System.IO.FileMode.Create);
-	((System.Xml.Serialization.XmlSerializer)serializer).Serialize(stream, (object)((
-		DataBase)this));
-	((System.IO.Stream)stream).Close();
+	XmlSerializer serializer = new XmlSerializer(typeof(DataBase));
+	Stream stream = new FileStream(path, FileMode.Create);
+	serializer.Serialize(stream, this);
+	stream.Close();
 }
 
 public static DataBase Load(string path)
 {
-	System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer
-		(typeof(DataBase));
-	System.IO.Stream stream = new System.IO.FileStream(path, System.IO.FileMode.Open);
+	XmlSerializer serializer = new XmlSerializer(typeof(DataBase));
+	Stream stream = new FileStream(path, FileMode.Open);
 	XmlReader reader = XmlReader.Create(stream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-	DataBase result = ((DataBase)((System.Xml.Serialization.XmlSerializer)serializer).Deserialize
-		(reader));
-	((System.IO.Stream)stream).Close();
+	DataBase result = (DataBase)serializer.Deserialize(reader);
+	stream.Close();
 	return result;
 }
 
 public static DataBase LoadFromText(string text)
 {
-	System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer
-		(typeof(DataBase));
-	XmlReader reader = XmlReader.Create(new System.IO.StringReader(text), new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-	return ((DataBase)((System.Xml.Serialization.XmlSerializer)serializer).Deserialize(
-		reader));
+	XmlSerializer serializer = new XmlSerializer(typeof(DataBase));
+	XmlReader reader = XmlReader.Create(new StringReader(text), new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
+	return (DataBase)serializer.Deserialize(reader);
 }
 
 public static DataBase LoadFromText()
 {
-	System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer
-		(typeof(DataBase));
-	return ((DataBase)((System.Xml.Serialization.XmlSerializer)serializer).Deserialize(
-		((System.IO.TextReader)((System.IO.TextReader)new System.IO.StringReader(DataBase
-		.getDBXml())))));
+	XmlSerializer serializer = new XmlSerializer(typeof(DataBase));
+	return (DataBase)serializer.Deserialize(new StringReader(DataBase.getDBXml()));
 }
 
 public static string getDBXml()

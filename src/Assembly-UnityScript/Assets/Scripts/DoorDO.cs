@@ -8,10 +8,10 @@ public string key;
 
 public string doorPath;
 
-public System.Collections.Generic.List<BallTypeDO> acceptTypes;
+public List<BallTypeDO> acceptTypes;
 
 public DoorDO()
 {
-	this.acceptTypes = new System.Collections.Generic.List<BallTypeDO>();
+	this.acceptTypes = new List<BallTypeDO>();
 }
 }
