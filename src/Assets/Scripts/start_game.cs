@@ -202,7 +202,7 @@ public class start_game : MonoBehaviour
 
 	public virtual void motionBall()
 	{
-		GameObject[] balls = (GameObject[])GameObject.FindGameObjectsWithTag("ball");
+		GameObject[] balls = GameObject.FindGameObjectsWithTag("ball");
 		if (balls.Length > 0)
 		{
 			for (int i = 0; i < balls.Length; i++)
@@ -227,7 +227,7 @@ public class start_game : MonoBehaviour
 		DoorInGame doorInGame;
 		foreach (Slot slot in dbService.db.slots)
 		{
-			newSlot = (GameObject)Instantiate((GameObject)Resources.Load(activeDoors[slotCount].doorPath, typeof(GameObject)), slot.pos, Quaternion.Euler(slot.rot.x, slot.rot.y, slot.rot.z)) as GameObject;
+			newSlot = Instantiate(Resources.Load(activeDoors[slotCount].doorPath, typeof(GameObject)), slot.pos, Quaternion.Euler(slot.rot.x, slot.rot.y, slot.rot.z)) as GameObject;
 			doorInGame = (DoorInGame)newSlot.GetComponent("DoorInGame");
 			doorInGame.doorKey = activeDoors[slotCount].key;
 			slotCount++;
@@ -236,7 +236,7 @@ public class start_game : MonoBehaviour
 
 	public virtual void createBall(string ballKey)
 	{
-		currentBall = (GameObject)Instantiate((GameObject)Resources.Load(createdBalls[ballKey].ballPath, typeof(GameObject)), new Vector3(0, 7.0999999f, 0), Quaternion.identity) as GameObject;
+		currentBall = Instantiate(Resources.Load(createdBalls[ballKey].ballPath, typeof(GameObject)), new Vector3(0, 7.0999999f, 0), Quaternion.identity) as GameObject;
 		BallInGame ballAtr = (BallInGame)currentBall.GetComponent("BallInGame");
 		ballAtr.ballKey = ballKey;
 		updateBallSpeed(ballAtr);
@@ -289,7 +289,7 @@ public class start_game : MonoBehaviour
 	{
 		int i = 0;
 		activeDoors = new List<DoorDO>();
-		GameObject[] balls = (GameObject[])GameObject.FindGameObjectsWithTag("ball");
+		GameObject[] balls = GameObject.FindGameObjectsWithTag("ball");
 		if (balls.Length > 0)
 		{
 			for (int j = 0; j < balls.Length; j++)
@@ -298,7 +298,7 @@ public class start_game : MonoBehaviour
 				BallInGame ballAtr = (BallInGame)ball.GetComponent("BallInGame");
 				string key = ballAtr.ballKey;
 				DoorDO door = getAvaliableDoorWithKey(key);
-				if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(door, null))
+				if (door != null)
 				{
 					if (searchDoor(activeDoors, door) == -1) activeDoors.Add(door);
 				}
@@ -366,9 +366,9 @@ public class start_game : MonoBehaviour
 
 	public virtual void soundOn()
 	{
-		GameObject soundOn = GameObject.FindGameObjectWithTag("tag_sound_on") as GameObject;
+		GameObject soundOn = GameObject.FindGameObjectWithTag("tag_sound_on");
 		BoxCollider2D soundOnBoxC = soundOn.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject soundOff = GameObject.FindGameObjectWithTag("tag_sound_off") as GameObject;
+		GameObject soundOff = GameObject.FindGameObjectWithTag("tag_sound_off");
 		BoxCollider2D soundOffBoxC = soundOff.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		soundOnBoxC.enabled = false;
 		soundOn.GetComponent<Renderer>().enabled = false;
@@ -384,9 +384,9 @@ public class start_game : MonoBehaviour
 
 	public virtual void soundOff()
 	{
-		GameObject soundOn = GameObject.FindGameObjectWithTag("tag_sound_on") as GameObject;
+		GameObject soundOn = GameObject.FindGameObjectWithTag("tag_sound_on");
 		BoxCollider2D soundOnBoxC = soundOn.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject soundOff = GameObject.FindGameObjectWithTag("tag_sound_off") as GameObject;
+		GameObject soundOff = GameObject.FindGameObjectWithTag("tag_sound_off");
 		BoxCollider2D soundOffBoxC = soundOff.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		soundOnBoxC.enabled = true;
 		soundOn.GetComponent<Renderer>().enabled = true;
@@ -402,9 +402,9 @@ public class start_game : MonoBehaviour
 
 	public virtual void musicOn()
 	{
-		GameObject musicOn = GameObject.FindGameObjectWithTag("tag_music_on") as GameObject;
+		GameObject musicOn = GameObject.FindGameObjectWithTag("tag_music_on");
 		BoxCollider2D musicOnBoxC = musicOn.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject musicOff = GameObject.FindGameObjectWithTag("tag_music_off") as GameObject;
+		GameObject musicOff = GameObject.FindGameObjectWithTag("tag_music_off");
 		BoxCollider2D musicOffBoxC = musicOff.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		musicOnBoxC.enabled = false;
 		musicOn.GetComponent<Renderer>().enabled = false;
@@ -417,9 +417,9 @@ public class start_game : MonoBehaviour
 
 	public virtual void musicOff()
 	{
-		GameObject musicOn = GameObject.FindGameObjectWithTag("tag_music_on") as GameObject;
+		GameObject musicOn = GameObject.FindGameObjectWithTag("tag_music_on");
 		BoxCollider2D musicOnBoxC = musicOn.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject musicOff = GameObject.FindGameObjectWithTag("tag_music_off") as GameObject;
+		GameObject musicOff = GameObject.FindGameObjectWithTag("tag_music_off");
 		BoxCollider2D musicOffBoxC = musicOff.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		musicOnBoxC.enabled = true;
 		musicOn.GetComponent<Renderer>().enabled = true;
@@ -433,9 +433,9 @@ public class start_game : MonoBehaviour
 	public virtual void playGame()
 	{
 		gamePaused = false;
-		GameObject play = GameObject.FindGameObjectWithTag("tag_play") as GameObject;
+		GameObject play = GameObject.FindGameObjectWithTag("tag_play");
 		BoxCollider2D playBoxC = play.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject pause = GameObject.FindGameObjectWithTag("tag_pause") as GameObject;
+		GameObject pause = GameObject.FindGameObjectWithTag("tag_pause");
 		BoxCollider2D pauseBoxC = pause.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		playBoxC.enabled = false;
 		play.GetComponent<Renderer>().enabled = false;
@@ -447,9 +447,9 @@ public class start_game : MonoBehaviour
 	public virtual void pauseGame()
 	{
 		gamePaused = true;
-		GameObject play = GameObject.FindGameObjectWithTag("tag_play") as GameObject;
+		GameObject play = GameObject.FindGameObjectWithTag("tag_play");
 		BoxCollider2D playBoxC = play.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
-		GameObject pause = GameObject.FindGameObjectWithTag("tag_pause") as GameObject;
+		GameObject pause = GameObject.FindGameObjectWithTag("tag_pause");
 		BoxCollider2D pauseBoxC = pause.GetComponent(typeof(BoxCollider2D)) as BoxCollider2D;
 		playBoxC.enabled = true;
 		play.GetComponent<Renderer>().enabled = true;
