@@ -17,21 +17,21 @@ public class DoorInGame : MonoBehaviour
 	{
 		if ((other.transform).tag == "ball")
 		{
-			BallInGame bg = other.transform.GetComponent("BallInGame") as BallInGame;
-			start_game s = Camera.main.GetComponent("start_game") as start_game;
-			s.lockChange = false;
-			if (bg.ballKey == doorKey)
+			BallInGame ballInGame = other.transform.GetComponent("BallInGame") as BallInGame;
+			start_game startGame = Camera.main.GetComponent("start_game") as start_game;
+			startGame.lockChange = false;
+			if (ballInGame.ballKey == doorKey)
 			{
-				s.player.playerDO.lastScore = s.player.playerDO.lastScore + s.player.playerDO.numberOflevel;
-				s.doorTrue.Play();
+				startGame.player.playerDO.lastScore = startGame.player.playerDO.lastScore + startGame.player.playerDO.numberOflevel;
+				startGame.doorTrue.Play();
 			}
 			else
 			{
-				s.player.playerDO.numberOfHealth = s.player.playerDO.numberOfHealth - 1;
-				s.doorFalse.Play();
+				startGame.player.playerDO.numberOfHealth = startGame.player.playerDO.numberOfHealth - 1;
+				startGame.doorFalse.Play();
 			}
-			s.updateTexts();
-			s.player.savePlayer();
+			startGame.updateTexts();
+			startGame.player.savePlayer();
 		}
 	}
 
