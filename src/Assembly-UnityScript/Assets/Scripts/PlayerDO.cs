@@ -37,8 +37,7 @@ public class PlayerDO
 	public static PlayerDO LoadFromText(string text)
 	{
 		XmlSerializer serializer = new XmlSerializer(typeof(PlayerDO));
-		PlayerDO result = serializer.Deserialize(new StringReader(text)) as PlayerDO;
-		return result;
+		return serializer.Deserialize(new StringReader(text)) as PlayerDO;
 	}
 
 	public static string getUserXml()
