@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// The game's jobs, played through the example's scenes and the stand-in's frames.
+// What the game does, played through the example's scenes and the stand-in's frames.
 public class GameTests : IDisposable
 {
 	readonly StringWriter output = new StringWriter();
